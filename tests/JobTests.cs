@@ -92,25 +92,37 @@ public class JobTests : Session
 	public void HandNailsTakeClipperStraightenerCutterAndCream()
 	{
 		Run("load HandTwo", "tap CliperIcon CliperIconCall", "wait 1.5");
-		for (int nail = 1; nail <= 5; nail++)
-		{
-			Run("tap Cliper" + nail + " CliperFun0" + nail, "wait 1.5");
-			Assert.Equal(-5f, Position("NailDust0" + nail).y, 2);
-		}
+		ClipFiveNails();
 		Assert.True(On("StraightnerIcon"));
 		Run("tap StraightnerIcon StraightnerIconCall", "drag Straightner 3 -2.6 -1.4 -0.85 1.3 0 1.7 0.75 1.4 1.7 0.5 0 -3");
 		Assert.True(On("CuterIcon"));
 		Assert.False(On("StraightnerIcon"));
 		Run("tap CuterIcon Cuter1Call", "wait 1");
+		CutFiveNails();
+		Assert.True(On("CreamTubeIcon"));
+		Run("tap CreamTubeIcon CreamTubeIconCall", "tap CreamTube CreamTubeBtn", "wait 3.5", "drag CreamSplash 4 0 0");
+		Assert.Equal(-2.46f, Position("BackBtn").x, 2);
+		Assert.Equal("HandSelection", Level(Run("tap BackBtn OnBackBtnClick", "wait 1.6")));
+	}
+
+	// The clipper over the five nails in turn: each nail's dust falls.
+	static void ClipFiveNails()
+	{
+		for (int nail = 1; nail <= 5; nail++)
+		{
+			Run("tap Cliper" + nail + " CliperFun0" + nail, "wait 1.5");
+			Assert.Equal(-5f, Position("NailDust0" + nail).y, 2);
+		}
+	}
+
+	// The cutter over the five nails in turn: each cut nail falls.
+	static void CutFiveNails()
+	{
 		for (int nail = 1; nail <= 5; nail++)
 		{
 			Run("tap CutNail0" + nail + " CutNail0" + nail + "Down", "wait 1.5");
 			Assert.Equal(-5f, Position("CutNail0" + nail).y, 2);
 		}
-		Assert.True(On("CreamTubeIcon"));
-		Run("tap CreamTubeIcon CreamTubeIconCall", "tap CreamTube CreamTubeBtn", "wait 3.5", "drag CreamSplash 4 0 0");
-		Assert.Equal(-2.46f, Position("BackBtn").x, 2);
-		Assert.Equal("HandSelection", Level(Run("tap BackBtn OnBackBtnClick", "wait 1.6")));
 	}
 
 	[Fact]
@@ -157,19 +169,11 @@ public class JobTests : Session
 	{
 		Assert.Contains("Unity Ads initialized", Run("load FootTwo"));
 		Run("tap CliperIcon CliperIconCall", "wait 1.5");
-		for (int nail = 1; nail <= 5; nail++)
-		{
-			Run("tap Cliper" + nail + " CliperFun0" + nail, "wait 1.5");
-			Assert.Equal(-5f, Position("NailDust0" + nail).y, 2);
-		}
+		ClipFiveNails();
 		Run("tap StraightnerIcon StraightnerIconCall", "drag Straightner 3 -1 2.1 -0.4 2.1 0 1.9 0.33 1.6 0.65 1.2 0 -3", "wait 1.5");
 		Assert.Equal(-5f, Position("Straightner").x, 2);
 		Run("tap CuterIcon Cuter1Call", "wait 1");
-		for (int nail = 1; nail <= 5; nail++)
-		{
-			Run("tap CutNail0" + nail + " CutNail0" + nail + "Down", "wait 1.5");
-			Assert.Equal(-5f, Position("CutNail0" + nail).y, 2);
-		}
+		CutFiveNails();
 		Run("wait 2.1");
 		Assert.Equal(-2.41f, Position("BackBtn").x, 2);
 		Assert.Equal("FootSelection", Level(Run("tap BackBtn OnBackBtnClick", "wait 1.6")));

@@ -52,7 +52,7 @@ namespace UnityEngine
 			}
 			foreach (MonoBehaviour behaviour in behaviours.ToArray())
 			{
-				if (behaviour.enabled && !behaviour.destroyed)
+				if (behaviour.started && behaviour.enabled && !behaviour.destroyed)
 				{
 					behaviour.Send("Update", null);
 				}
