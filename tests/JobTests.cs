@@ -143,6 +143,8 @@ public class JobTests : Session
 		Assert.Equal("R4-2", Sprite("Ring2"));
 		Assert.Equal("B-4", Sprite("Bress"));
 		Assert.Equal("mehndi1", Sprite("Mehndi"));
+		Assert.Equal(3, GameManager.Instance.i_isBress);
+		Assert.Equal(4, GameManager.Instance.i_isMehndi);
 		Run("wait 4.5");
 		Assert.Equal(-2.52f, Position("BackBtn").x, 2);
 		Assert.Equal(2.52f, Position("NextBtnH").x, 2);
@@ -189,6 +191,8 @@ public class JobTests : Session
 		}
 		Assert.Equal("B-1", Sprite("Bress"));
 		Assert.Equal("mehndi3", Sprite("EmptyMehndi"));
+		Assert.Equal(1, GameManager.Instance.i_isBress);
+		Assert.Equal(3, GameManager.Instance.i_isMehndi);
 		Assert.Equal("FootSelection", Level(Run("tap BackBtn OnBackBtnClick", "wait 1.6")));
 	}
 }

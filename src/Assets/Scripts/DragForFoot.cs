@@ -217,7 +217,10 @@ public class DragForFoot : MonoBehaviour {
 						if (gameObject.transform.position.y < 2.41f)
 						{
 							Debug.Log("Nail 1 Area Is Here");
-							GameObject.Find("StraightnerSound").audio.Play();
+							if (!GameObject.Find("StraightnerSound").audio.isPlaying)
+							{
+								GameObject.Find("StraightnerSound").audio.Play();
+							}
 							GameObject.Find("StraightnerParticles1").particleSystem.Play();
 							GameManager.Instance.b_Sraightner1 = true;
 							return;
@@ -237,7 +240,10 @@ public class DragForFoot : MonoBehaviour {
 						if (gameObject.transform.position.y < 2.27f)
 						{
 							Debug.Log("Nail 2 Area Is Here");
-							GameObject.Find("StraightnerSound").audio.Play();
+							if (!GameObject.Find("StraightnerSound").audio.isPlaying)
+							{
+								GameObject.Find("StraightnerSound").audio.Play();
+							}
 							GameObject.Find("StraightnerParticles2").particleSystem.Play();
 							GameManager.Instance.b_Sraightner2 = true;
 							return;
@@ -257,7 +263,10 @@ public class DragForFoot : MonoBehaviour {
 						if (gameObject.transform.position.y < 2.08f)
 						{
 							Debug.Log("Nail 3 Area Is Here");
-							GameObject.Find("StraightnerSound").audio.Play();
+							if (!GameObject.Find("StraightnerSound").audio.isPlaying)
+							{
+								GameObject.Find("StraightnerSound").audio.Play();
+							}
 							GameObject.Find("StraightnerParticles3").particleSystem.Play();
 							GameManager.Instance.b_Sraightner3 = true;
 							return;
@@ -277,7 +286,10 @@ public class DragForFoot : MonoBehaviour {
 						if (gameObject.transform.position.y < 1.78f)
 						{
 							Debug.Log("Nail 4 Area Is Here");
-							GameObject.Find("StraightnerSound").audio.Play();
+							if (!GameObject.Find("StraightnerSound").audio.isPlaying)
+							{
+								GameObject.Find("StraightnerSound").audio.Play();
+							}
 							GameObject.Find("StraightnerParticles4").particleSystem.Play();
 							GameManager.Instance.b_Sraightner4 = true;
 							return;
@@ -297,7 +309,10 @@ public class DragForFoot : MonoBehaviour {
 						if (gameObject.transform.position.y < 1.38f)
 						{
 							Debug.Log("Nail 5 Area Is Here");
-							GameObject.Find("StraightnerSound").audio.Play();
+							if (!GameObject.Find("StraightnerSound").audio.isPlaying)
+							{
+								GameObject.Find("StraightnerSound").audio.Play();
+							}
 							GameObject.Find("StraightnerParticles5").particleSystem.Play();
 							GameManager.Instance.b_Sraightner5 = true;
 							return;

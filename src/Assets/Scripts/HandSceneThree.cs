@@ -245,30 +245,30 @@ public class HandSceneThree : MonoBehaviour {
 	}
 	void MehndiSelected(int pItemNum)
 	{
-		if(!GameManager.Instance.b_isBressSelected)
+		if(!GameManager.Instance.b_isMehndiSelected)
 		{
-			GameManager.Instance.i_isBress =pItemNum;
+			GameManager.Instance.i_isMehndi =pItemNum;
 			MehndiChang();
 		}
 	}
 	void MehndiChang()
 	{
-		if(GameManager.Instance.i_isBress ==1)
+		if(GameManager.Instance.i_isMehndi ==1)
 		{
 			GameObject.Find("Mehndi").GetComponent<tk2dSprite>().SetSprite( GameObject.Find("Mehndi").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("mehndi4"));
 			
 		}
-		else  if(GameManager.Instance.i_isBress ==2)
+		else  if(GameManager.Instance.i_isMehndi ==2)
 		{
 			GameObject.Find("Mehndi").GetComponent<tk2dSprite>().SetSprite( GameObject.Find("Mehndi").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("mehndi3"));
 			
 		}
-		else  if(GameManager.Instance.i_isBress ==3)
+		else  if(GameManager.Instance.i_isMehndi ==3)
 		{
 			GameObject.Find("Mehndi").GetComponent<tk2dSprite>().SetSprite( GameObject.Find("Mehndi").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("mehndi2"));
 			
 		}
-		else  if(GameManager.Instance.i_isBress ==4)
+		else  if(GameManager.Instance.i_isMehndi ==4)
 		{
 			GameObject.Find("Mehndi").GetComponent<tk2dSprite>().SetSprite( GameObject.Find("Mehndi").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("mehndi1"));
 			

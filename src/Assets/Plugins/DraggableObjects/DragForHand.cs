@@ -195,7 +195,10 @@ public class DragForHand : MonoBehaviour
 					Debug.Log("Nail 1 Area Is Here");
 					GameObject.Find("StraightnerParticles1").particleSystem.Play();
 					
-					GameObject.Find("StraightnerSound").audio.Play();
+					if(!GameObject.Find("StraightnerSound").audio.isPlaying)
+					{
+						GameObject.Find("StraightnerSound").audio.Play();
+					}
 					
 					GameManager.Instance.b_Sraightner1 = true;
 					return;
@@ -209,7 +212,10 @@ public class DragForHand : MonoBehaviour
 				{
 					Debug.Log("Nail 2 Area Is Here");
 					
-					GameObject.Find("StraightnerSound").audio.Play();
+					if(!GameObject.Find("StraightnerSound").audio.isPlaying)
+					{
+						GameObject.Find("StraightnerSound").audio.Play();
+					}
 					
 					GameObject.Find("StraightnerParticles2").particleSystem.Play();
 					
@@ -225,7 +231,10 @@ public class DragForHand : MonoBehaviour
 				{
 					Debug.Log("Nail 3 Area Is Here");
 					
-					GameObject.Find("StraightnerSound").audio.Play();
+					if(!GameObject.Find("StraightnerSound").audio.isPlaying)
+					{
+						GameObject.Find("StraightnerSound").audio.Play();
+					}
 					
 					GameObject.Find("StraightnerParticles3").particleSystem.Play();
 					
@@ -241,7 +250,10 @@ public class DragForHand : MonoBehaviour
 				{
 					Debug.Log("Nail 4 Area Is Here");
 					
-					GameObject.Find("StraightnerSound").audio.Play();
+					if(!GameObject.Find("StraightnerSound").audio.isPlaying)
+					{
+						GameObject.Find("StraightnerSound").audio.Play();
+					}
 					
 					GameObject.Find("StraightnerParticles4").particleSystem.Play();
 					
@@ -257,7 +269,10 @@ public class DragForHand : MonoBehaviour
 				{
 					Debug.Log("Nail 5 Area Is Here");
 					
-					GameObject.Find("StraightnerSound").audio.Play();
+					if(!GameObject.Find("StraightnerSound").audio.isPlaying)
+					{
+						GameObject.Find("StraightnerSound").audio.Play();
+					}
 					
 					GameObject.Find("StraightnerParticles5").particleSystem.Play();
 					
