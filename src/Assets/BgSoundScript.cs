@@ -12,11 +12,11 @@ public class BgSoundScript : MonoBehaviour {
 	{
 		if(!GameManager.Instance.isAdReady)
 		{
-			GameManager.Instance.TimerObject -= Time.deltaTime;
+			GameManager.Instance.AdTimer -= Time.deltaTime;
 
-			if (GameManager.Instance.TimerObject <= 0) 
+			if (GameManager.Instance.AdTimer <= 0) 
 			{
-				GameManager.Instance.TimerObject = 60f;
+				GameManager.Instance.AdTimer = 60f;
 				
 				if(!GameManager.Instance.isAdReady)
 				{

@@ -13,12 +13,12 @@ public class DragForFoot : MonoBehaviour {
 	
 	void Start()
 	{
-		GameManager.Instance.b_Sraightner1 = false;
-		GameManager.Instance.b_Sraightner2 = false;
-		GameManager.Instance.b_Sraightner3 = false;
-		GameManager.Instance.b_Sraightner4 = false;
-		GameManager.Instance.b_Sraightner5 = false;
-		GameManager.Instance.f_isShwerStart = 0;
+		GameManager.Instance.b_Straightner1 = false;
+		GameManager.Instance.b_Straightner2 = false;
+		GameManager.Instance.b_Straightner3 = false;
+		GameManager.Instance.b_Straightner4 = false;
+		GameManager.Instance.b_Straightner5 = false;
+		GameManager.Instance.f_isShowerStart = 0;
 	}
 	
 	void OnMouseDown()
@@ -222,7 +222,7 @@ public class DragForFoot : MonoBehaviour {
 								GameObject.Find("StraightnerSound").audio.Play();
 							}
 							GameObject.Find("StraightnerParticles1").particleSystem.Play();
-							GameManager.Instance.b_Sraightner1 = true;
+							GameManager.Instance.b_Straightner1 = true;
 							return;
 						}
 					}
@@ -245,7 +245,7 @@ public class DragForFoot : MonoBehaviour {
 								GameObject.Find("StraightnerSound").audio.Play();
 							}
 							GameObject.Find("StraightnerParticles2").particleSystem.Play();
-							GameManager.Instance.b_Sraightner2 = true;
+							GameManager.Instance.b_Straightner2 = true;
 							return;
 						}
 					}
@@ -268,7 +268,7 @@ public class DragForFoot : MonoBehaviour {
 								GameObject.Find("StraightnerSound").audio.Play();
 							}
 							GameObject.Find("StraightnerParticles3").particleSystem.Play();
-							GameManager.Instance.b_Sraightner3 = true;
+							GameManager.Instance.b_Straightner3 = true;
 							return;
 						}
 					}
@@ -291,7 +291,7 @@ public class DragForFoot : MonoBehaviour {
 								GameObject.Find("StraightnerSound").audio.Play();
 							}
 							GameObject.Find("StraightnerParticles4").particleSystem.Play();
-							GameManager.Instance.b_Sraightner4 = true;
+							GameManager.Instance.b_Straightner4 = true;
 							return;
 						}
 					}
@@ -314,7 +314,7 @@ public class DragForFoot : MonoBehaviour {
 								GameObject.Find("StraightnerSound").audio.Play();
 							}
 							GameObject.Find("StraightnerParticles5").particleSystem.Play();
-							GameManager.Instance.b_Sraightner5 = true;
+							GameManager.Instance.b_Straightner5 = true;
 							return;
 						}
 					}
@@ -323,7 +323,7 @@ public class DragForFoot : MonoBehaviour {
 			#endregion
 
 			#region Straightner All Nails
-			if (GameManager.Instance.b_Sraightner1 && GameManager.Instance.b_Sraightner2 && GameManager.Instance.b_Sraightner3 && GameManager.Instance.b_Sraightner4 && GameManager.Instance.b_Sraightner5)
+			if (GameManager.Instance.b_Straightner1 && GameManager.Instance.b_Straightner2 && GameManager.Instance.b_Straightner3 && GameManager.Instance.b_Straightner4 && GameManager.Instance.b_Straightner5)
 			{
 				GameObject.Find("StraightnerSound").audio.Stop();
 				iTween.MoveTo(GameObject.Find("Straightner"), iTween.Hash("x", -5f, "time", 1f,"easetype",iTween.EaseType.easeOutElastic));

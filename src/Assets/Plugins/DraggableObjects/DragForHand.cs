@@ -14,11 +14,11 @@ public class DragForHand : MonoBehaviour
 
     void Start()
     {
-        GameManager.Instance.b_Sraightner1 = false;
-        GameManager.Instance.b_Sraightner2 = false;
-        GameManager.Instance.b_Sraightner3 = false;
-        GameManager.Instance.b_Sraightner4 = false;
-        GameManager.Instance.b_Sraightner5 = false;
+        GameManager.Instance.b_Straightner1 = false;
+        GameManager.Instance.b_Straightner2 = false;
+        GameManager.Instance.b_Straightner3 = false;
+        GameManager.Instance.b_Straightner4 = false;
+        GameManager.Instance.b_Straightner5 = false;
 	}
    	
     void OnMouseDown() {
@@ -200,7 +200,7 @@ public class DragForHand : MonoBehaviour
 						GameObject.Find("StraightnerSound").audio.Play();
 					}
 					
-					GameManager.Instance.b_Sraightner1 = true;
+					GameManager.Instance.b_Straightner1 = true;
 					return;
 				}
 			}
@@ -219,7 +219,7 @@ public class DragForHand : MonoBehaviour
 					
 					GameObject.Find("StraightnerParticles2").particleSystem.Play();
 					
-					GameManager.Instance.b_Sraightner2 = true;
+					GameManager.Instance.b_Straightner2 = true;
 					return;
 				}
 			}
@@ -238,7 +238,7 @@ public class DragForHand : MonoBehaviour
 					
 					GameObject.Find("StraightnerParticles3").particleSystem.Play();
 					
-					GameManager.Instance.b_Sraightner3 = true;
+					GameManager.Instance.b_Straightner3 = true;
 					return;
 				}
 			}
@@ -257,7 +257,7 @@ public class DragForHand : MonoBehaviour
 					
 					GameObject.Find("StraightnerParticles4").particleSystem.Play();
 					
-					GameManager.Instance.b_Sraightner4 = true;
+					GameManager.Instance.b_Straightner4 = true;
 					return;
 				}
 			}
@@ -276,12 +276,12 @@ public class DragForHand : MonoBehaviour
 					
 					GameObject.Find("StraightnerParticles5").particleSystem.Play();
 					
-					GameManager.Instance.b_Sraightner5 = true;
+					GameManager.Instance.b_Straightner5 = true;
 					return;
 				}
 			}
 			
-		if(GameManager.Instance.b_Sraightner1 && GameManager.Instance.b_Sraightner2 && GameManager.Instance.b_Sraightner3 && GameManager.Instance.b_Sraightner4 && GameManager.Instance.b_Sraightner5)
+		if(GameManager.Instance.b_Straightner1 && GameManager.Instance.b_Straightner2 && GameManager.Instance.b_Straightner3 && GameManager.Instance.b_Straightner4 && GameManager.Instance.b_Straightner5)
 			{
 				
 				GameObject.Find("StraightnerSound").audio.Stop();

@@ -11,7 +11,7 @@ public class HandSceneOne : MonoBehaviour
 
 		GameManager.Instance.b_isSpray = false;
 		GameManager.Instance.b_isCream = false;
-		GameManager.Instance.b_isShawer = false;
+		GameManager.Instance.b_isShower = false;
 		GameManager.Instance.b_isTowel = false;
 
 		GameObject.Find ("CreamIcon").GetComponent<tk2dButton> ().enabled = false;
@@ -41,7 +41,7 @@ public class HandSceneOne : MonoBehaviour
 	{
 		GameObject.Find ("Click").audio.Play();
 		
-		if (GameManager.Instance.b_isSpray == false && GameManager.Instance.b_isCream == false && GameManager.Instance.b_isShawer == false && GameManager.Instance.b_isTowel == false)
+		if (GameManager.Instance.b_isSpray == false && GameManager.Instance.b_isCream == false && GameManager.Instance.b_isShower == false && GameManager.Instance.b_isTowel == false)
 		{
 			iTween.MoveTo (GameObject.Find ("Cleaner"), iTween.Hash ("x", -2f, "y", 2.5f, "time", 1f, "easetype", iTween.EaseType.easeOutElastic));
 			iTween.ScaleTo (GameObject.Find ("CleanerIcon"), iTween.Hash ("scale", new Vector3 (1f, 1f, 1f), "speed", 0f, "easetype", iTween.EaseType.linear));
@@ -54,7 +54,7 @@ public class HandSceneOne : MonoBehaviour
 	void CreamBtn()
 	{
 		GameObject.Find ("Click").audio.Play();
-		if (GameManager.Instance.b_isSpray == true && GameManager.Instance.b_isCream == false && GameManager.Instance.b_isShawer == false && GameManager.Instance.b_isTowel == false)
+		if (GameManager.Instance.b_isSpray == true && GameManager.Instance.b_isCream == false && GameManager.Instance.b_isShower == false && GameManager.Instance.b_isTowel == false)
 		{
 			iTween.MoveTo (GameObject.Find ("CreamEmptyLayer"), iTween.Hash ("x", 0f, "y", -2.1f, "time", 1f, "easetype", iTween.EaseType.easeOutElastic));
 			iTween.ScaleTo (GameObject.Find ("CreamIcon"), iTween.Hash ("scale", new Vector3 (1f, 1f, 1f), "speed", 0f, "easetype", iTween.EaseType.linear));
@@ -68,7 +68,7 @@ public class HandSceneOne : MonoBehaviour
 	{
 		GameObject.Find ("Click").audio.Play();
 		
-		if (GameManager.Instance.b_isSpray == true && GameManager.Instance.b_isCream == true && GameManager.Instance.b_isShawer == false && GameManager.Instance.b_isTowel == false)
+		if (GameManager.Instance.b_isSpray == true && GameManager.Instance.b_isCream == true && GameManager.Instance.b_isShower == false && GameManager.Instance.b_isTowel == false)
 		{
 			GameObject.Find ("WaterParticles").particleSystem.Play();
 			GameObject.Find ("ShowerSound").audio.Play();
@@ -77,7 +77,7 @@ public class HandSceneOne : MonoBehaviour
 			GameObject.Find ("WaterParticles").particleSystem.Play();
 		}
 		
-		GameManager.Instance.b_isShawer = true;
+		GameManager.Instance.b_isShower = true;
 		Destroy (GameObject.Find ("ShowerIcon").GetComponent<tk2dButton>());
 		
 	}
@@ -86,7 +86,7 @@ public class HandSceneOne : MonoBehaviour
 	{
 		GameObject.Find ("Click").audio.Play();
 		
-		if (GameManager.Instance.b_isSpray == true && GameManager.Instance.b_isCream == true && GameManager.Instance.b_isShawer == true && GameManager.Instance.b_isTowel == false)
+		if (GameManager.Instance.b_isSpray == true && GameManager.Instance.b_isCream == true && GameManager.Instance.b_isShower == true && GameManager.Instance.b_isTowel == false)
 		{
 			iTween.MoveTo (GameObject.Find ("Towel"), iTween.Hash ("x", -1f, "y", 2.5f, "time", 1f, "easetype", iTween.EaseType.easeOutElastic));
 			iTween.ScaleTo (GameObject.Find ("TowelIcon"), iTween.Hash ("scale", new Vector3 (1f, 1f, 1f), "speed", 0f, "easetype", iTween.EaseType.linear));
