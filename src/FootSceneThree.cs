@@ -79,11 +79,11 @@ public class FootSceneThree : MonoBehaviour
 		if(GameManager.Instance.b_isPolishSelected==false)
 			{
 				GameManager.Instance.i_isNPolish=pItemNum;
-				NailPoloishChang();
+				NailPolishChange();
 			}
 	}
 	
-	void NailPoloishChang()
+	void NailPolishChange()
 	{
 		if (GameManager.Instance.i_isNPolish == 1)
 		{
@@ -132,11 +132,11 @@ public class FootSceneThree : MonoBehaviour
 		if(GameManager.Instance.b_isBressSelected==false)
 			{
 				GameManager.Instance.i_isBress=pItemNum;
-				BressChang();
+				BressChange();
 			}
 	}
 	
-	void BressChang()
+	void BressChange()
 	{
 		if (GameManager.Instance.i_isBress == 1)
 		{
@@ -161,11 +161,11 @@ public class FootSceneThree : MonoBehaviour
 		if(GameManager.Instance.b_isMehndiSelected==false)
 			{
 				GameManager.Instance.i_isMehndi=pItemNum;
-				MehndiChang();
+				MehndiChange();
 			}
 	}
 	
-	void MehndiChang()
+	void MehndiChange()
 	{
 		if (GameManager.Instance.i_isMehndi == 1)
 		{

@@ -99,10 +99,10 @@ public class HandSceneThree : MonoBehaviour {
 		if(!GameManager.Instance.b_isPolishSelected)
 		{
 			GameManager.Instance.i_isNPolish =pItemNum;
-			NailPoloishChang();
+			NailPolishChange();
 		}
 	}
-	void NailPoloishChang()
+	void NailPolishChange()
 	{
 		if(GameManager.Instance.i_isNPolish ==1)
 		{
@@ -172,10 +172,10 @@ public class HandSceneThree : MonoBehaviour {
 		if(!GameManager.Instance.b_isRingSelected)
 		{
 			GameManager.Instance.i_isRing =pItemNum;
-			RingsChang();
+			RingsChange();
 		}
 	}
-	void RingsChang()
+	void RingsChange()
 	{
 		if(GameManager.Instance.i_isRing ==1)
 		{
@@ -217,10 +217,10 @@ public class HandSceneThree : MonoBehaviour {
 		if(!GameManager.Instance.b_isBressSelected)
 		{
 			GameManager.Instance.i_isBress =pItemNum;
-			BressChang();
+			BressChange();
 		}
 	}
-	void BressChang()
+	void BressChange()
 	{
 		if(GameManager.Instance.i_isBress ==1)
 		{
@@ -248,10 +248,10 @@ public class HandSceneThree : MonoBehaviour {
 		if(!GameManager.Instance.b_isMehndiSelected)
 		{
 			GameManager.Instance.i_isMehndi =pItemNum;
-			MehndiChang();
+			MehndiChange();
 		}
 	}
-	void MehndiChang()
+	void MehndiChange()
 	{
 		if(GameManager.Instance.i_isMehndi ==1)
 		{
